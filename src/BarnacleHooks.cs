@@ -1,0 +1,64 @@
+using Noise;
+using RWCustom;
+using System;
+using Watcher;
+using static BreakingBarnacles.BarnacleHooks;
+
+
+namespace BreakingBarnacles
+{
+    public class BarnacleModule
+    {
+        private readonly WeakReference<Watcher.Barnacle> barnacleRef;
+        public int hitsToBreakShell;
+        public BarnacleModule(Watcher.Barnacle barny) 
+        {
+            this.barnacleRef = new WeakReference<Watcher.Barnacle>(barny);
+            this.hitsToBreakShell = UnityEngine.Random.Range(1, 10);
+        }
+    }
+    public static class BarnacleHooks
+    {
+        public static System.Runtime.CompilerServices.ConditionalWeakTable<Watcher.Barnacle, BarnacleModule> moduleBarnacle = new System.Runtime.CompilerServices.ConditionalWeakTable<Watcher.Barnacle, BarnacleModule>();
+        public static SlugcatStats.Name ChampionName { get; private set; }
+        public static void Patch()
+        {
+            On.Watcher.Barnacle.ctor += PlayerCMPHookThingies.a_Barnacle_constructor;
+            On.Watcher.Barnacle.Violence += PlayerCMPHookThingies.b_Barnacle_Violence;
+        }
+
+        private static void Barnacle_ctor(On.Watcher.Barnacle.orig_ctor orig, Watcher.Barnacle self, AbstractCreature abstractCreature, World world)
+        {
+            BarnacleModule module = new BarnacleModule(self);
+            moduleBarnacle.Add(self, module);
+            orig(self, abstractCreature, world);
+        }
+
+        private static void Barnacle_Violence(On.Watcher.Barnacle.orig_Violence orig, Watcher.Barnacle self, BodyChunk source, UnityEngine.Vector2? directionAndMomentum, BodyChunk hitChunk, PhysicalObject.Appendage.Pos onAppendagePos, Creature.DamageType type, float damage, float stunBonus)
+        {
+            bool barnacleguy = moduleBarnacle.TryGetValue(self, out BarnacleModule pmGuy);
+            if (barnacleguy)
+            {
+                if (pmGuy != null)
+                    if (type == Creature.DamageType.Bite || type == Creature.DamageType.Electric || type == Creature.DamageType.Blunt || type == Creature.DamageType.Water || type == Creature.DamageType.Stab) 
+                        { pmGuy.hitsToBreakShell += -1; }
+                if (pmGuy != null)
+                {
+                    if (pmGuy.hitsToBreakShell <= 0)
+                    {
+                        self.LoseShell();
+                    }
+                }
+            }
+
+            orig(self, source, directionAndMomentum, hitChunk, onAppendagePos, type, damage, stunBonus);
+
+        }
+
+        private static class PlayerCMPHookThingies
+        {
+            public static On.Watcher.Barnacle.hook_ctor a_Barnacle_constructor = new On.Watcher.Barnacle.hook_ctor(Barnacle_ctor);
+            public static On.Watcher.Barnacle.hook_Violence b_Barnacle_Violence = new On.Watcher.Barnacle.hook_Violence(Barnacle_Violence);
+        }
+    }
+}
