@@ -23,8 +23,8 @@ namespace BreakingBarnacles
         public static SlugcatStats.Name ChampionName { get; private set; }
         public static void Patch()
         {
-            On.Watcher.Barnacle.ctor += PlayerCMPHookThingies.a_Barnacle_constructor;
-            On.Watcher.Barnacle.Violence += PlayerCMPHookThingies.b_Barnacle_Violence;
+            On.Watcher.Barnacle.ctor += HookDelegates.BarnacleCtorHook;
+            On.Watcher.Barnacle.Violence += HookDelegates.BarnacleViolenceHook;
         }
 
         private static void Barnacle_ctor(On.Watcher.Barnacle.orig_ctor orig, Watcher.Barnacle self, AbstractCreature abstractCreature, World world)
@@ -55,10 +55,10 @@ namespace BreakingBarnacles
 
         }
 
-        private static class PlayerCMPHookThingies
+        private static class HookDelegates
         {
-            public static On.Watcher.Barnacle.hook_ctor a_Barnacle_constructor = new On.Watcher.Barnacle.hook_ctor(Barnacle_ctor);
-            public static On.Watcher.Barnacle.hook_Violence b_Barnacle_Violence = new On.Watcher.Barnacle.hook_Violence(Barnacle_Violence);
+            public static On.Watcher.Barnacle.hook_ctor BarnacleCtorHook = new On.Watcher.Barnacle.hook_ctor(Barnacle_ctor);
+            public static On.Watcher.Barnacle.hook_Violence BarnacleViolenceHook = new On.Watcher.Barnacle.hook_Violence(Barnacle_Violence);
         }
     }
 }
