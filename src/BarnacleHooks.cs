@@ -36,15 +36,14 @@ namespace BreakingBarnacles
 
         private static void Barnacle_Violence(On.Watcher.Barnacle.orig_Violence orig, Watcher.Barnacle self, BodyChunk source, UnityEngine.Vector2? directionAndMomentum, BodyChunk hitChunk, PhysicalObject.Appendage.Pos onAppendagePos, Creature.DamageType type, float damage, float stunBonus)
         {
-            bool barnacleguy = moduleBarnacle.TryGetValue(self, out BarnacleModule pmGuy);
-            if (barnacleguy)
+            if (moduleBarnacle.TryGetValue(self, out BarnacleModule module))
             {
-                if (pmGuy != null)
+                if (module != null)
                     if (type == Creature.DamageType.Bite || type == Creature.DamageType.Electric || type == Creature.DamageType.Blunt || type == Creature.DamageType.Water || type == Creature.DamageType.Stab) 
-                        { pmGuy.hitsToBreakShell += -1; }
-                if (pmGuy != null)
+                        { module.hitsToBreakShell += -1; }
+                if (module != null)
                 {
-                    if (pmGuy.hitsToBreakShell <= 0)
+                    if (module.hitsToBreakShell <= 0)
                     {
                         self.LoseShell();
                     }
