@@ -11,9 +11,9 @@ namespace BreakingBarnacles
     {
         private readonly WeakReference<Watcher.Barnacle> barnacleRef;
         public int hitsToBreakShell;
-        public BarnacleModule(Watcher.Barnacle barny) 
+        public BarnacleModule(Watcher.Barnacle barnacle) 
         {
-            this.barnacleRef = new WeakReference<Watcher.Barnacle>(barny);
+            this.barnacleRef = new WeakReference<Watcher.Barnacle>(barnacle);
             this.hitsToBreakShell = UnityEngine.Random.Range(1, 10);
         }
     }
