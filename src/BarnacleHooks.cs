@@ -40,7 +40,7 @@ namespace BreakingBarnacles
             {
                 if (module != null)
                     if (type == Creature.DamageType.Bite || type == Creature.DamageType.Electric || type == Creature.DamageType.Blunt || type == Creature.DamageType.Water || type == Creature.DamageType.Stab) 
-                        { module.hitsToBreakShell += -1; }
+                        { module.hitsToBreakShell--; }
                 if (module != null)
                 {
                     if (module.hitsToBreakShell <= 0)
