@@ -56,8 +56,8 @@ namespace BreakingBarnacles
 
         private static class HookDelegates
         {
-            public static On.Watcher.Barnacle.hook_ctor BarnacleCtorHook = new On.Watcher.Barnacle.hook_ctor(Barnacle_ctor);
-            public static On.Watcher.Barnacle.hook_Violence BarnacleViolenceHook = new On.Watcher.Barnacle.hook_Violence(Barnacle_Violence);
+            public static On.Watcher.Barnacle.hook_ctor BarnacleCtorHook = Barnacle_ctor;
+            public static On.Watcher.Barnacle.hook_Violence BarnacleViolenceHook = Barnacle_Violence;
         }
     }
 }
